@@ -25,7 +25,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* _getFiberPtrId();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void _amsg_exit(int p0);
 
     [CLSCompliant(false)]
@@ -33,76 +33,76 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void __security_init_cookie();
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void Sleep(uint p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcm90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void LogMessageWithException(string p0, Exception p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcm90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void LogMessage(string p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcm90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ReportFatalError();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcm90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void ReportNestedException(Exception p0, Exception p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcm90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void RegisterUnloadHandler(EventHandler p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _cexit();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void terminate();
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.locale.facet* GetLocaleFacet(std.locale.facet* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.bj* ConcatenateStrings(std.bj* p0, std.bj* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ReleaseString(std.bj* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern sbyte* GetStringData(std.bj* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void* @new(uint p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void delete(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void FreeMemoryBlock(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcp90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void EnterFacetLock(int p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ExitFacetLock(int p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern std.exception* AssignException(std.exception* p0, std.exception* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void DestroyException(std.exception* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void abort();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* _encode_pointer(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* _decode_pointer(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* _encoded_null();
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
     [PreserveSig, MethodImpl(MethodImplOptions.Unmanaged), CLSCompliant(false)]
@@ -141,22 +141,22 @@ internal unsafe partial class Module1
     [PreserveSig, CLSCompliant(false), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern CBaseReferenceClock* CreateClock(CBaseReferenceClock* p0, char* p1, IUnknown* p2, int* p3, CAMSchedule* p4);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern double sin(double p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern double cos(double p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -171,142 +171,175 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
     public static extern void ConvertVectorBlock(vcpx_t* p0, vcpx_t* p1, int p2, int p3);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acg(float* p0, vcpx_t* p1, int p2, int p3);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acj(vcpx_t* p0, vcpx_t* p1, int p2, int p3);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acq(CMovie* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acs(CMovie* p0, int p1, int p2);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void act(CMovie* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acu(CMovie* p0, double p1);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acw(CMovie* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acx(CMovie* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void acy(CMovie* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void adi(CMovieClient* p0);
+
+    [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
+    public static extern void afg(CMovieServer* p0);
+
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern sbyte* GetExceptionMessage(std.exception* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("ole32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.bj* AssignNarrowString(std.bj* p0, sbyte* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.gm* AssignStringFromChars(std.gm* p0, char* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void ReleaseStringBuffer(std.gm* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.gm* AppendChars(std.gm* p0, char* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern char* GetStringBuffer(std.gm* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint GetStringLength(std.gm* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.gx* CopyStringStorage(std.gx* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.gx* CopyStringStorage(std.gx* p0, std.gx* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void SetStringBuffer(std.gx* p0, char* p1, uint p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern char* AllocateStringBuffer(std.gx* p0, uint p1);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint GetStringCapacity(std.gx* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int SendMessageW(HWND__* p0, uint p1, uint p2, int p3);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern char* CopyWideString(char* p0, char* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern int UnmapViewOfFile(void* p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern uint WaitForSingleObject(void* p0, uint p1);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int CloseHandle(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int CreateProcessW(char* p0, char* p1, _SECURITY_ATTRIBUTES* p2, _SECURITY_ATTRIBUTES* p3, int p4, uint p5, void* p6, char* p7, _STARTUPINFOW* p8, _PROCESS_INFORMATION* p9);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern HINSTANCE__* GetModuleHandleW(char* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* MapViewOfFile(void* p0, uint p1, uint p2, uint p3, uint p4);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void* CreateFileMappingW(void* p0, _SECURITY_ATTRIBUTES* p1, uint p2, uint p3, uint p4, char* p5);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* CreateEventW(_SECURITY_ATTRIBUTES* p0, int p1, int p2, char* p3);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern uint GetTickCount();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void _invalid_parameter_noinfo();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int __CxxQueryExceptionSize();
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern int __CxxDetectRethrow(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern std.exception* ConstructException(std.exception* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* CopyMemory(void* p0, void* p1, uint p2);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.exception* ConstructExceptionWithMessage(std.exception* p0, sbyte** p1);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* memset(void* p0, int p1, uint p2);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int _vswprintf_c_l(char* p0, uint p1, char* p2, localeinfo_struct* p3, sbyte* p4);
 
-    [DllImport("", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcp90.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern std.gm* AssignStringFromString(std.gm* p0, std.gm* p1);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int SetEvent(void* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* OpenFileMappingW(uint p0, int p1, char* p2);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* OpenEventW(uint p0, int p1, char* p2);
 
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
     public static extern CPitchShift* ConstructPitchShift(CPitchShift* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void* memmove(void* p0, void* p1, uint p2);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern double SquareRootDouble(double p0);
 
-    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
+    [MethodImpl(MethodImplOptions.Unmanaged), DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true)]
     public static extern double NaturalLogDouble(double p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern double atan2(double p0, double p1);
 
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
@@ -498,7 +531,7 @@ internal unsafe partial class Module1
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int GetTransformPinCount(CTransformFilter* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("kernel32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void OutputDebugStringW(char* p0);
 
     [CLSCompliant(false), MethodImpl(MethodImplOptions.Unmanaged), PreserveSig]
@@ -519,7 +552,7 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
     public static extern CTransformFilter* ConstructTransformFilter(CTransformFilter* p0, char* p1, IUnknown* p2, _GUID* p3);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int memmove_s(void* p0, uint p1, void* p2, uint p3);
 
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
@@ -531,13 +564,13 @@ internal unsafe partial class Module1
     [MethodImpl(MethodImplOptions.Unmanaged), PreserveSig, CLSCompliant(false)]
     public static extern int FilterGetPinVersion(CBaseFilter* p0);
 
-    [DllImport("", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("msvcrt.dll", CallingConvention=CallingConvention.Cdecl, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int memcmp(void* p0, void* p1, uint p2);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int EnableMenuItem(HMENU__* p0, uint p1, uint p2);
 
-    [DllImport("", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
+    [DllImport("user32.dll", CallingConvention=CallingConvention.StdCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern HMENU__* GetSystemMenu(HWND__* p0, int p1);
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1301,12 +1334,12 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyStringRange(std.gw* A_0, char* A_1, char* A_2)
     {
-        aer(A_1, A_2, (std.gx*)((byte*)A_0 + 8));
+        DestroyCharRange(A_1, A_2, (std.gx*)((byte*)A_0 + 8), GetScalarIteratorTag(&A_1, &A_2));
     }
 
     internal unsafe static char* AssignStringRange(std.gw* A_0, char* _Ptr, uint _Count, char* _Val)
     {
-        aes(_Ptr, _Count, _Val, (std.gx*)((byte*)A_0 + 8));
+        UninitializedFillChars(_Ptr, _Count, _Val, (std.gx*)((byte*)A_0 + 8), GetScalarIteratorTag(&_Ptr, &_Ptr), new std._Range_checked_iterator_tag());
         return _Ptr + _Count;
     }
 
@@ -1343,7 +1376,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void UninitializedFillChars(char* _First, uint _Count, char* _Val, std.gx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        aex(_First, _Count, _Val);
+        FillCharRange(_First, _Count, _Val, __unnamed005);
     }
 
     internal unsafe static std.random_access_iterator_tag* GetCharIteratorCategory(std.random_access_iterator_tag* A_0, char** __unnamed001)
@@ -2154,7 +2187,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyByteRange(std.jf* A_0, byte* _First, byte* _Last)
     {
-        anu(_First, _Last, (std.jj*)((byte*)A_0 + 8));
+        DestroyBytes(_First, _Last, (std.jj*)((byte*)A_0 + 8), GetByteScalarTag(&_First, &_Last));
     }
 
     internal unsafe static void DeallocateBytes(std.jj* A_0, byte* _Ptr, uint __unnamed001)
@@ -2244,7 +2277,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyFloatRange(std.ji* A_0, float* _First, float* _Last)
     {
-        aoh(_First, _Last, (std.jx*)((byte*)A_0 + 8));
+        DestroyFloats(_First, _Last, (std.jx*)((byte*)A_0 + 8), GetFloatScalarTag(&_First, &_Last));
     }
 
     internal unsafe static void DeallocateFloats(std.jx* A_0, float* _Ptr, uint __unnamed001)
@@ -2300,7 +2333,7 @@ internal unsafe partial class Module1
 
     internal unsafe static byte* AssignByteRange(std.jf* A_0, byte* _Ptr, uint _Count, byte* _Val)
     {
-        AssignByteFill(_Ptr, _Count, _Val, (std.jj*)((byte*)A_0 + 8));
+        UninitializedFillBytes(_Ptr, _Count, _Val, (std.jj*)((byte*)A_0 + 8), GetByteScalarTag(&_Ptr, &_Ptr), new std._Range_checked_iterator_tag());
         return _Ptr + _Count;
     }
 
@@ -2363,7 +2396,7 @@ internal unsafe partial class Module1
 
     internal unsafe static float* AssignFloatRange(std.ji* A_0, float* _Ptr, uint _Count, float* _Val)
     {
-        aoq(_Ptr, _Count, _Val, (std.jx*)((byte*)A_0 + 8));
+        UninitializedFillFloats(_Ptr, _Count, _Val, (std.jx*)((byte*)A_0 + 8), GetFloatScalarTag(&_Ptr, &_Ptr), new std._Range_checked_iterator_tag());
         return _Ptr + _Count;
     }
 
@@ -2633,7 +2666,7 @@ internal unsafe partial class Module1
 
     internal unsafe static byte* MoveBytesBackward(std.jf* A_0, byte* _First, byte* _Last, byte* _Ptr)
     {
-        byte* result = CopyByteRangeBackward(_First, _Last, _Ptr, (std.jj*)((byte*)A_0 + 8));
+        byte* result = CopyBytesBackward(_First, _Last, _Ptr, new std.random_access_iterator_tag(), GetByteScalarTag(&_First, &_Ptr), new std._Range_checked_iterator_tag());
         return result;
     }
 
@@ -2662,7 +2695,7 @@ internal unsafe partial class Module1
 
     internal unsafe static float* MoveFloatsBackward(std.ji* A_0, float* _First, float* _Last, float* _Ptr)
     {
-        float* result = CopyFloatRangeBackward(_First, _Last, _Ptr, (std.jx*)((byte*)A_0 + 8));
+        float* result = CopyFloatsBackward(_First, _Last, _Ptr, new std.random_access_iterator_tag(), GetFloatScalarTag(&_First, &_Ptr), new std._Range_checked_iterator_tag());
         return result;
     }
 
@@ -2707,7 +2740,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void FillLongMapRange(long** _First, uint _Count, long** _Val, std.kk* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        apr(_First, _Count, _Val);
+        FillLongMapValues(_First, _Count, _Val, __unnamed005);
     }
 
     internal unsafe static void DestroyLongMapRange(long** _First, long** _Last, std.kk* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
@@ -2739,7 +2772,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void FillIntMapRange(int** _First, uint _Count, int** _Val, std.kl* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        aps(_First, _Count, _Val);
+        FillIntMapValues(_First, _Count, _Val, __unnamed005);
     }
 
     internal unsafe static void DestroyIntMapRange(int** _First, int** _Last, std.kl* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
@@ -2842,12 +2875,12 @@ internal unsafe partial class Module1
 
     internal unsafe static void UninitializedFillBytes(byte* _First, uint _Count, byte* _Val, std.jj* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        FillByteRange(_First, _Count, _Val);
+        FillByteValues(_First, _Count, _Val, __unnamed005);
     }
 
     internal unsafe static void UninitializedFillFloats(float* _First, uint _Count, float* _Val, std.jx* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        FillFloatRange(_First, _Count, _Val);
+        FillFloatValues(_First, _Count, _Val, __unnamed005);
     }
 
     internal unsafe static long** UncheckedLongMapPointer(long*** _It, std._Unchanged_checked_iterator_base_type_tag __unnamed001)
@@ -2870,7 +2903,7 @@ internal unsafe partial class Module1
 
     internal unsafe static byte* MoveBytes(byte* _First, byte* _Last, byte* _Dest, std.jj* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        byte* result = CopyByteRange(_First, _Last, _Dest, _Al);
+        byte* result = CopyBytesChecked(_First, _Last, _Dest, _Al, GetByteScalarTag(&_First, &_Dest), __unnamed005);
         return result;
     }
 
@@ -2895,7 +2928,7 @@ internal unsafe partial class Module1
 
     internal unsafe static float* MoveFloats(float* _First, float* _Last, float* _Dest, std.jx* _Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
-        float* result = CopyFloatRange(_First, _Last, _Dest, _Al);
+        float* result = CopyFloatsChecked(_First, _Last, _Dest, _Al, GetFloatScalarTag(&_First, &_Dest), __unnamed005);
         return result;
     }
 
