@@ -159,6 +159,7 @@ namespace MultiMovie {
 			this.track_bar0_.TabIndex = 7;
 			this.track_bar0_.TickStyle = System.Windows.Forms.TickStyle.None;
 			this.track_bar0_.Scroll += new System.EventHandler(this.track_bar0__Scroll);
+			this.track_bar0_.MouseClick += new System.Windows.Forms.MouseEventHandler(this.track_bar0__Click);
 			// 
 			// m0_prev0_button_
 			// 
