@@ -13,6 +13,10 @@ namespace MultiMovie {
 		private int current_num_item_;
 		private GridInterface gi_;
 		private int base_movie_index_;
+		public LapForm(GridInterface gi) {
+			InitializeComponent();
+			gi_ = gi;
+		}
 		private void DisposeComponents() {
 			if (components != null) { // Clean up.
 				components.Dispose();
