@@ -7,8 +7,6 @@ namespace MultiMovie {
 			ctrl_ = c;
 			mov_ = new MovieHandle();
 			InitializeComponent();
-			difference_between_form_width_and_panel_width_ = Width - movie_window0_.Panel1.Width;
-			difference_between_form_height_and_panel_height_ = Height - movie_window0_.Panel1.Height;
 			timer1.Start();
 		}
 
@@ -24,6 +22,9 @@ namespace MultiMovie {
 			}
 			file_name_ = file;
 			SetNumber(no_);
+			// Measured here, on the shown window: under Mono the panel has no size until then.
+			difference_between_form_width_and_panel_width_ = Width - GetPanelWidth();
+			difference_between_form_height_and_panel_height_ = Height - GetPanelHeight();
 			Width = mov_.GetVideoWidth() + difference_between_form_width_and_panel_width_;
 			Height = mov_.GetVideoHeight() + difference_between_form_height_and_panel_height_;
 			mov_.ResizeVideo(GetPanelWidth(), GetPanelHeight());
