@@ -91,8 +91,8 @@ namespace MultiMovie.Tests {
 		public void PlayAndPauseAllVideosAtTheChosenSpeed() {
 			Find<ComboBox>(control, "play_rate_").SelectedIndex = 2;
 			Assert.All(videos, v => Assert.Equal(0.25, Movie(v).GetRate()));
-			Click(control, "start_button_");
 			Stopwatch watch = Stopwatch.StartNew();
+			Click(control, "start_button_");
 			Assert.All(videos, v => Assert.True(Movie(v).IsPlay()));
 			Pump(() => false, 0.4);
 			Click(control, "start_button_");

@@ -28,7 +28,9 @@ namespace MultiMovie.Tests {
 
 		[Fact]
 		public void DroppedMovieOpensAndTheWindowFitsItsFrame() {
+			main.SetBaseTime();
 			Drop(video, WriteAvi("open.avi", 50, 100000, 320, 240));
+			Assert.Equal(0, main.GetCountTime());
 			Assert.Equal("No.1: open.avi", video.Text);
 			Assert.Equal(new Size(320, 240), new Size(video.GetPanelWidth(), video.GetPanelHeight()));
 			Assert.Equal(50000000, Movie(video).GetDuration());
