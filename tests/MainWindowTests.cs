@@ -68,19 +68,12 @@ namespace MultiMovie.Tests {
 		}
 
 		/// <summary>
-		/// Deletes a row as .NET's DataGridView does on the Delete key. Mono's removes the row
-		/// without raising UserDeletingRow and UserDeletedRow, so the key can't be used here.
+		/// Selects a row and presses Delete on the grid.
 		/// </summary>
 		void DeleteSelectedRow(int row) {
 			grid.ClearSelection();
 			grid.Rows[row].Selected = true;
-			DataGridViewRowCancelEventArgs deleting = new DataGridViewRowCancelEventArgs(grid.Rows[row]);
-			Raise(grid, "OnUserDeletingRow", deleting);
-			if (!deleting.Cancel) {
-				DataGridViewRow deleted = grid.Rows[row];
-				grid.Rows.Remove(deleted);
-				Raise(grid, "OnUserDeletedRow", new DataGridViewRowEventArgs(deleted));
-			}
+			Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
 		}
 
 		Color Colour(int video, int row) {
@@ -189,11 +182,17 @@ namespace MultiMovie.Tests {
 			}
 			DeleteSelectedRow(2);
 			Assert.Equal(3, main.GetCountRow());
+			Assert.Equal(3, grid.Rows.Count);
 			Assert.Equal(new[] { "6.00", "5.00" }, Row(2).Take(2));
 
 			DeleteSelectedRow(0);
 			Assert.Equal(3, main.GetCountRow());
 			Assert.Equal(3, grid.Rows.Count);
+
+			MoveTo(8.0, 8.0);
+			main.AddTime();
+			Assert.Equal(4, grid.Rows.Count);
+			Assert.Equal(new[] { "8.00", "2.00" }, Row(3).Take(2));
 		}
 
 		[Fact]

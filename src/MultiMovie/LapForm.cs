@@ -39,6 +39,7 @@ namespace MultiMovie {
 			// dataGridView1
 			// 
 			this.dataGridView1.AllowUserToAddRows = false;
+			this.dataGridView1.AllowUserToDeleteRows = false;
 			this.dataGridView1.AllowUserToResizeColumns = false;
 			this.dataGridView1.AllowUserToResizeRows = false;
 			this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -76,6 +77,7 @@ namespace MultiMovie {
 			this.dataGridView1.UserDeletedRow += new System.Windows.Forms.DataGridViewRowEventHandler(this.dataGridView1_UserDeletedRow);
 			this.dataGridView1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellClick);
 			this.dataGridView1.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+			this.dataGridView1.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGridView1_KeyDown);
 			// 
 			// LapForm
 			// 
@@ -274,6 +276,19 @@ namespace MultiMovie {
 			// Rebuilds the whole grid after a delete, since totals, laps and gaps of later rows
 			// depend on earlier marks.
 			gi_.SetDataGridView();
+		}
+		/// <summary>
+		/// The Delete key removes the selected row through the two handlers above, since the grid
+		/// itself deletes no rows.
+		/// </summary>
+		private void dataGridView1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
+			if (e.KeyCode != System.Windows.Forms.Keys.Delete || dataGridView1.SelectedRows.Count < 1) return;
+			System.Windows.Forms.DataGridViewRow row = dataGridView1.SelectedRows[0];
+			System.Windows.Forms.DataGridViewRowCancelEventArgs deleting = new System.Windows.Forms.DataGridViewRowCancelEventArgs(row);
+			dataGridView1_UserDeletingRow(dataGridView1, deleting);
+			if (deleting.Cancel) return;
+			dataGridView1.Rows.Remove(row);
+			dataGridView1_UserDeletedRow(dataGridView1, new System.Windows.Forms.DataGridViewRowEventArgs(row));
 		}
 		private void SetGridBackColor(int row) {
 			int even;
