@@ -323,6 +323,7 @@ namespace MultiMovie {
 				dataGridView1.Columns["column_lap_" + number].HeaderCell.Style.ForeColor = color;
 				dataGridView1.Columns["column_dif_" + number].HeaderCell.Style.ForeColor = color;
 			}
+			dataGridView1.Invalidate();
 		}
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
