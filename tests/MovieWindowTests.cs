@@ -49,11 +49,12 @@ namespace MultiMovie.Tests {
 		[Fact]
 		public void StepButtonsTrackBarAndTimeDisplay() {
 			Drop(video, WriteAvi("steps.avi", 100, 100000, 320, 240));
+			TrackBar bar = Find<TrackBar>(video, "track_bar0_");
+			Assert.InRange(bar.Bottom, 1, Find<Button>(video, "m0_next2_button_").Top);
 			Find<Button>(video, "m0_next2_button_").PerformClick();
 			Find<Button>(video, "m0_prev0_button_").PerformClick();
 			Assert.Equal(3336670 - 333667, Position());
 
-			TrackBar bar = Find<TrackBar>(video, "track_bar0_");
 			bar.Value = 40;
 			Raise(bar, "OnScroll", EventArgs.Empty);
 			Assert.Equal(40000000, Position());

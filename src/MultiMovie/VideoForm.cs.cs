@@ -149,6 +149,7 @@ namespace MultiMovie {
 			// track_bar0_
 			// 
 			this.track_bar0_.Anchor = System.Windows.Forms.AnchorStyles.None;
+			this.track_bar0_.AutoSize = false;
 			this.tableLayoutPanel1.SetColumnSpan(this.track_bar0_, 9);
 			this.track_bar0_.LargeChange = 10;
 			this.track_bar0_.Location = new System.Drawing.Point(3, 2);
