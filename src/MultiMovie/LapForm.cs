@@ -130,8 +130,10 @@ namespace MultiMovie {
 					for (int i = 0; i < current_num_item_; ++i) {
 						// Truncates toward zero after scaling, so the gap keeps whole hundredths
 						// only, e.g. 12.347 - 12.30 gives 4, shown as +0.04, and -0.009 gives 0,
-						// coloured gray.
-						int difference = (int)((lap[i] - lap[base_movie_index_]) * 100);
+						// coloured gray. Marks are whole 100-nanosecond units, so the scaled gap is
+						// first rounded to five decimals; else a gap of 4.60 that is stored as
+						// 4.5999... would give 459.
+						int difference = (int)Math.Round((lap[i] - lap[base_movie_index_]) * 100, 5);
 						string s = "column_dif_" + (i + 1).ToString();
 						if (i == base_movie_index_) {
 							double d = difference / 100.0;
