@@ -473,9 +473,9 @@ namespace MultiMovie {
 
 		public void ShowControlPanel(bool show) {
 		    if (show) {
-					// 41 is the 42-pixel control strip minus the 1-pixel splitter. With a
-					// 273-pixel window the video panel gets 232 pixels.
-					int height = movie_window0_.Size.Height - 41;
+					// 43 is the 42-pixel control strip plus the 1-pixel splitter. With a
+					// 273-pixel window the video panel gets 230 pixels.
+					int height = movie_window0_.Size.Height - 43;
 					if (height < movie_window0_.Panel1MinSize) {
 					    height = movie_window0_.Panel1MinSize;
 					}
