@@ -51,7 +51,7 @@ namespace MultiMovie {
 		}
 
 		public void SetCurrentPosition(double seconds) {
-			mov_.SetCurrentPosition((long)(seconds * 10000000));
+			mov_.SetCurrentPosition((long)Math.Round(seconds * 10000000));
 		}
 
 		private void timer1_Tick(object sender, EventArgs e) {

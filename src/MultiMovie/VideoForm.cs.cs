@@ -450,7 +450,7 @@ namespace MultiMovie {
 
 		public void SetBaseTime(double base_time) {
 		    // Converts seconds to 100-nanosecond units, e.g. 1.5 s becomes 15,000,000.
-		    base_time_ = (long)(base_time * 10000000);
+		    base_time_ = (long)Math.Round(base_time * 10000000);
 		}
 
 		public int GetPanelWidth() {
