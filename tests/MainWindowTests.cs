@@ -197,7 +197,7 @@ namespace MultiMovie.Tests {
 
 		[Fact]
 		public void ControlWindowShowsAndHidesTheVideoControlStrips() {
-			ToolStripMenuItem item = Field<ToolStripMenuItem>(control, "show_vedio_form_controls_");
+			ToolStripMenuItem item = Field<ToolStripMenuItem>(control, "show_video_form_controls_");
 			item.PerformClick();
 			Assert.False(item.Checked);
 			Assert.All(videos, v => Assert.Equal(0, Find<SplitContainer>(v, "movie_window0_").Panel2MinSize));

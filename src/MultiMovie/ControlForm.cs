@@ -68,7 +68,7 @@ namespace MultiMovie
 		private System.Windows.Forms.ComboBox play_rate_;
 
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem show_vedio_form_controls_;
+		private System.Windows.Forms.ToolStripMenuItem show_video_form_controls_;
 		private System.ComponentModel.IContainer components;
 
 		private ControlInterface ctrl_;
@@ -94,7 +94,7 @@ namespace MultiMovie
 			this.time_add_button_ = new System.Windows.Forms.Button();
 			this.play_rate_ = new System.Windows.Forms.ComboBox();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.show_vedio_form_controls_ = new System.Windows.Forms.ToolStripMenuItem();
+			this.show_video_form_controls_ = new System.Windows.Forms.ToolStripMenuItem();
 			this.tableLayoutPanel4.SuspendLayout();
 			this.contextMenuStrip1.SuspendLayout();
 			this.SuspendLayout();
@@ -255,18 +255,18 @@ namespace MultiMovie
 			// 
 			// contextMenuStrip1
 			// 
-			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.show_vedio_form_controls_});
+			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {this.show_video_form_controls_});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(239, 48);
 			// 
-			// show_vedio_form_controls_
+			// show_video_form_controls_
 			// 
-			this.show_vedio_form_controls_.Checked = true;
-			this.show_vedio_form_controls_.CheckState = System.Windows.Forms.CheckState.Checked;
-			this.show_vedio_form_controls_.Name = "show_vedio_form_controls_";
-			this.show_vedio_form_controls_.Size = new System.Drawing.Size(238, 22);
-			this.show_vedio_form_controls_.Text = "ﾋﾞﾃﾞｵｳｨﾝﾄﾞｳのｺﾝﾄﾛｰﾙを表示する";
-			this.show_vedio_form_controls_.Click += new System.EventHandler(this.show_video_form_controls__Click);
+			this.show_video_form_controls_.Checked = true;
+			this.show_video_form_controls_.CheckState = System.Windows.Forms.CheckState.Checked;
+			this.show_video_form_controls_.Name = "show_video_form_controls_";
+			this.show_video_form_controls_.Size = new System.Drawing.Size(238, 22);
+			this.show_video_form_controls_.Text = "ﾋﾞﾃﾞｵｳｨﾝﾄﾞｳのｺﾝﾄﾛｰﾙを表示する";
+			this.show_video_form_controls_.Click += new System.EventHandler(this.show_video_form_controls__Click);
 			// 
 			// ControlForm
 			// 
@@ -395,7 +395,7 @@ namespace MultiMovie
 		{
 			ctrl_.ToggleVideoFormControlsShowing();
 			// The check mark is flipped here, not read back from the video forms.
-			show_vedio_form_controls_.Checked = !show_vedio_form_controls_.Checked;
+			show_video_form_controls_.Checked = !show_video_form_controls_.Checked;
 		}
 	}
 }
