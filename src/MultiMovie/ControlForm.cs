@@ -307,10 +307,9 @@ namespace MultiMovie
 				ctrl_.Pause();
 				start_button_.Text = "再生";
 			} else {
-				double rate = 1;
 				// The rate is 1 / 2^index, so index 3 gives 0.125. DropDownList keeps the index
-				// within 0..4 once line 40 has run.
-				rate = rate / (1 << play_rate_.SelectedIndex);	// 再生速度を設定する
+				// within 0..4 once the constructor has selected the first item.
+				double rate = 1.0 / (1 << play_rate_.SelectedIndex);	// 再生速度を設定する
 				// SelectedIndex = 0：1/1  
 				// SelectedIndex = 1：1/2 
 				// SelectedIndex = 2：1/4 
