@@ -26,7 +26,7 @@ namespace MultiMovie {
 		private System.Windows.Forms.ToolStripMenuItem const_pitch_;
 		private System.Windows.Forms.ToolStripMenuItem testToolStripMenuItem;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-		private System.Windows.Forms.ToolStripMenuItem test3ToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem ﾌｧｲﾙToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem open_movie2_;
 		private System.Windows.Forms.ToolStripMenuItem ｵﾌﾟｼｮﾝToolStripMenuItem1;
 		private System.Windows.Forms.ToolStripMenuItem const_pitch2_;
@@ -66,7 +66,7 @@ namespace MultiMovie {
 			this.testToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
 			this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-			this.test3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.ﾌｧｲﾙToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.open_movie2_ = new System.Windows.Forms.ToolStripMenuItem();
 			this.ｵﾌﾟｼｮﾝToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.const_pitch2_ = new System.Windows.Forms.ToolStripMenuItem();
@@ -312,19 +312,19 @@ namespace MultiMovie {
 			// contextMenuStrip1
 			// 
 			this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.test3ToolStripMenuItem,
+			this.ﾌｧｲﾙToolStripMenuItem1,
 			this.ｵﾌﾟｼｮﾝToolStripMenuItem1,
 			this.set_lap_base_});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(174, 70);
 			// 
-			// test3ToolStripMenuItem
+			// ﾌｧｲﾙToolStripMenuItem1
 			// 
-			this.test3ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.ﾌｧｲﾙToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.open_movie2_});
-			this.test3ToolStripMenuItem.Name = "test3ToolStripMenuItem";
-			this.test3ToolStripMenuItem.Size = new System.Drawing.Size(173, 22);
-			this.test3ToolStripMenuItem.Text = "ﾌｧｲﾙ";
+			this.ﾌｧｲﾙToolStripMenuItem1.Name = "ﾌｧｲﾙToolStripMenuItem1";
+			this.ﾌｧｲﾙToolStripMenuItem1.Size = new System.Drawing.Size(173, 22);
+			this.ﾌｧｲﾙToolStripMenuItem1.Text = "ﾌｧｲﾙ";
 			// 
 			// open_movie2_
 			// 
