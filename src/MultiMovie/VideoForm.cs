@@ -491,7 +491,7 @@ namespace MultiMovie {
 
 		private void movie_window0__Panel1_DragDrop(object sender, DragEventArgs e) {
 			string file = null;
-			file = IsSingleFile(e);
+			file = GetSingleFile(e);
 		    if (String.IsNullOrEmpty(file)) {
 		        return ;
 		    }
@@ -502,7 +502,7 @@ namespace MultiMovie {
 		private void movie_window0__Panel1_DragEnter(object sender, DragEventArgs e) {
 		    //コントロール内にドラッグされたとき実行される
 		    //ドロップされたデータがファイルかどうか確認
-		    if (!String.IsNullOrEmpty(IsSingleFile(e))) {
+		    if (!String.IsNullOrEmpty(GetSingleFile(e))) {
 		        //ファイルの場合はCopyとする
 		        e.Effect = DragDropEffects.Copy;
 		    } else {
@@ -511,7 +511,7 @@ namespace MultiMovie {
 		    }
 		}
 
-		private string IsSingleFile(DragEventArgs args) {
+		private string GetSingleFile(DragEventArgs args) {
 		    string[] files = null;
 		    // Returns a path only when exactly one existing file is dropped. Otherwise it returns
 		    // an empty string, never null.
