@@ -490,8 +490,7 @@ namespace MultiMovie {
 		}
 
 		private void movie_window0__Panel1_DragDrop(object sender, DragEventArgs e) {
-			string file = null;
-			file = GetSingleFile(e);
+			string file = GetSingleFile(e);
 		    if (String.IsNullOrEmpty(file)) {
 		        return ;
 		    }
@@ -512,12 +511,11 @@ namespace MultiMovie {
 		}
 
 		private string GetSingleFile(DragEventArgs args) {
-		    string[] files = null;
 		    // Returns a path only when exactly one existing file is dropped. Otherwise it returns
 		    // an empty string, never null.
 		    if (args.Data.GetDataPresent(DataFormats.FileDrop, true)) {
 		        //ドロップされたすべてのファイル名を取得する
-		        files = args.Data.GetData(DataFormats.FileDrop) as string[];
+		        string[] files = args.Data.GetData(DataFormats.FileDrop) as string[];
 		        if ((files.Length == 1) && (System.IO.File.Exists(files[0]))) {
 		            return files[0];
 		        }
