@@ -265,9 +265,9 @@ namespace MultiMovie {
 			// Deleting row 0 is refused while it is selected, since every total is measured from
 			// it.
 			if (dataGridView1.SelectedRows.Contains(row)) { e.Cancel = true; return; } // ヘッダを選択したとき
-			int n_movie = gi_.GetCountRow();
+			int n_row = gi_.GetCountRow();
 			// Searches only the first gi_.GetCountRow() rows for the one being deleted.
-			for (int i = 0; i < n_movie; ++i) {
+			for (int i = 0; i < n_row; ++i) {
 				if (e.Row.Equals(dataGridView1.Rows[i])) {
 					gi_.RemoveRow(i);
 					break;
