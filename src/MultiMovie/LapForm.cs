@@ -113,8 +113,7 @@ namespace MultiMovie {
 					string s = "column_total_" + (i + 1).ToString();
 					// Totals are measured from each video's first mark, so row 0 always shows 0.00
 					// and row j shows time_list[i][j] - time_list[i][0].
-					double d = time_list[i][j] - time_list[i][0];
-					dataGridView1[s, j].Value = d.ToString("##0.00");
+					dataGridView1[s, j].Value = (time_list[i][j] - time_list[i][0]).ToString("##0.00");
 				}
 				// Row 0 has no previous mark, so its lap and gap cells stay empty.
 				if (j > 0) {
@@ -124,8 +123,7 @@ namespace MultiMovie {
 					}
 					for (int i = 0; i < current_num_item_; ++i) {
 						string s = "column_lap_" + (i + 1).ToString();
-						double d = lap[i];
-						dataGridView1[s, j].Value = d.ToString("##0.00");
+						dataGridView1[s, j].Value = lap[i].ToString("##0.00");
 					}
 					for (int i = 0; i < current_num_item_; ++i) {
 						// Truncates toward zero after scaling, so the gap keeps whole hundredths
@@ -136,16 +134,14 @@ namespace MultiMovie {
 						int difference = (int)Math.Round((lap[i] - lap[base_movie_index_]) * 100, 5);
 						string s = "column_dif_" + (i + 1).ToString();
 						if (i == base_movie_index_) {
-							double d = difference / 100.0;
 							// The reference column always has a zero gap; the "---" format prints
 							// dashes instead of a number.
-							dataGridView1[s, j].Value = d.ToString("---");
+							dataGridView1[s, j].Value = (difference / 100.0).ToString("---");
 						}
 						else {
-							double d = difference / 100.0;
 							// Three-part format: positive with a plus sign, negative with a minus
 							// sign, zero with no sign.
-							dataGridView1[s, j].Value = d.ToString("+##0.00;-##0.00;##0.00");
+							dataGridView1[s, j].Value = (difference / 100.0).ToString("+##0.00;-##0.00;##0.00");
 						}
 						// Red means slower than the reference video, blue faster, gray equal;
 						// selection colour matches so the sign stays visible on the selected row.
@@ -224,10 +220,8 @@ namespace MultiMovie {
 			column_total_.RemoveAt(column_total_.Count - 1);
 			column_lap_.RemoveAt(column_lap_.Count - 1);
 			column_dif_.RemoveAt(column_dif_.Count - 1);
-			int max = current_num_item_ - 1;
-			base_movie_index_ = Math.Min(base_movie_index_, max);
-			int min = 0;
-			base_movie_index_ = Math.Max(base_movie_index_, min);
+			base_movie_index_ = Math.Min(base_movie_index_, current_num_item_ - 1);
+			base_movie_index_ = Math.Max(base_movie_index_, 0);
 			RedrawColumnHeader();
 		}
 		public void SetBaseMovieIndex(int index) {
