@@ -1532,26 +1532,18 @@ internal unsafe partial class Module1
     [STAThread]
     internal static int Main(string[] args)
     {
-        bool flag = false;
-        MultiMovie.ServerForm serverForm = null;
-        MultiMovie.MainForm application = null;
         // Exactly two arguments are required, so "/s" on its own opens the main form.
-        if (args.Length == 2 && args[0] == "/s")
-        {
-            flag = true;
-        }
+        bool server = args.Length == 2 && args[0] == "/s";
         Application.EnableVisualStyles();
         Application.SetCompatibleTextRenderingDefault(false);
-        if (flag)
+        if (server)
         {
-            serverForm = new MultiMovie.ServerForm();
-            Application.Run(serverForm);
+            Application.Run(new MultiMovie.ServerForm());
         }
         else
         {
-            application = new MultiMovie.MainForm();
-            Point location = new Point(0, 0);
-            application.DesktopLocation = location;
+            MultiMovie.MainForm application = new MultiMovie.MainForm();
+            application.DesktopLocation = new Point(0, 0);
             Application.Run(application);
         }
         return 0;
