@@ -1507,19 +1507,19 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void ComputeVideoSize(int client_width, int client_height, int aspect_x, int aspect_y, int* video_width, int* video_height)
     {
-        double num = (double)aspect_x / (double)aspect_y;
-        double num3 = (double)client_width / (double)client_height;
+        double video_aspect = (double)aspect_x / aspect_y;
+        double client_aspect = (double)client_width / client_height;
         int width = client_width;
         int height = client_height;
         // A video narrower than the client area is fitted by height; otherwise it is fitted by
         // width.
-        if (num < num3)
+        if (video_aspect < client_aspect)
         {
-            width = (int)(client_height * num);
+            width = (int)(client_height * video_aspect);
         }
         else
         {
-            height = (int)(client_width / num);
+            height = (int)(client_width / video_aspect);
         }
         *video_width = width;
         *video_height = height;
