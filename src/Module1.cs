@@ -3069,32 +3069,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static MdiClient FindMdiClient(Form f)
     {
-        IEnumerator enumerator = null;
-        Control control = null;
-        enumerator = f.Controls.GetEnumerator();
-        MdiClient result;
-        try
+        foreach (Control control in f.Controls)
         {
-            while (enumerator.MoveNext())
+            if (control.GetType() == typeof(MdiClient))
             {
-                control = (Control)enumerator.Current;
-                if (control.GetType() == typeof(MdiClient))
-                {
-                    result = (MdiClient)control;
-                    return result;
-                }
+                return (MdiClient)control;
             }
         }
-        finally
-        {
-            IDisposable disposable = enumerator as IDisposable;
-            if (disposable != null)
-            {
-                disposable.Dispose();
-            }
-        }
-        result = null;
-        return result;
+        return null;
     }
 
     internal unsafe static void* DestroyCMovieServer(CMovieServer* A_0, uint a2)
