@@ -172,37 +172,37 @@ internal unsafe partial class Module1
     public static extern void ConvertVectorBlock(vcpx_t* p0, vcpx_t* p1, int p2, int p3);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acg(float* p0, vcpx_t* p1, int p2, int p3);
+    public static extern void CopyFloatVectors(float* p0, vcpx_t* p1, int p2, int p3);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acj(vcpx_t* p0, vcpx_t* p1, int p2, int p3);
+    public static extern void CopyVectorBlock(vcpx_t* p0, vcpx_t* p1, int p2, int p3);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acq(CMovie* p0);
+    public static extern void ReleaseMovie(CMovie* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acs(CMovie* p0, int p1, int p2);
+    public static extern void SeekMovie(CMovie* p0, int p1, int p2);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void act(CMovie* p0);
+    public static extern void StopMovie(CMovie* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acu(CMovie* p0, double p1);
+    public static extern void SetMovieRate(CMovie* p0, double p1);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acw(CMovie* p0);
+    public static extern void PlayMovie(CMovie* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acx(CMovie* p0);
+    public static extern void PauseMovie(CMovie* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void acy(CMovie* p0);
+    public static extern void ResumeMovie(CMovie* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void adi(CMovieClient* p0);
+    public static extern void ReleaseMovieClient(CMovieClient* p0);
 
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void afg(CMovieServer* p0);
+    public static extern void ReleaseMovieServer(CMovieServer* p0);
 
     [DllImport("msvcrt.dll", CallingConvention=CallingConvention.ThisCall, CharSet=CharSet.Ansi, ExactSpelling=false, PreserveSig=true, SetLastError=true), MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern sbyte* GetExceptionMessage(std.exception* p0);
@@ -1169,14 +1169,14 @@ internal unsafe partial class Module1
 
     internal static void CopyFloatsToVectors(float* f, vcpx_t* g)
     {
-        acg(f, g, 0, 4096);
+        CopyFloatVectors(f, g, 0, 4096);
     }
 
     internal static void CopyVectorsToFloats(vcpx_t* f, float* g, vcpx_t* vp)
     {
         // Vectors are converted into the scratch vp first, then read out as plain floats. 4096 is
         // the fixed transform length these helpers assume.
-        acj(f, vp, 0, 4096);
+        CopyVectorBlock(f, vp, 0, 4096);
         for (int i = 0; i < 4096; i++)
         {
             // Unpacks the blocked layout into a flat array: float i is in block i/4 at lane i%4,
@@ -1444,7 +1444,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void* DestroyMovie(CMovie* A_0, uint a2)
     {
-        acq(A_0);
+        ReleaseMovie(A_0);
         if ((a2 & 1u) != 0u)
         {
             delete(A_0);
@@ -1460,33 +1460,33 @@ internal unsafe partial class Module1
     internal unsafe static void ApplySeekCommand(CMovieServer* A_0)
     {
         ag.__l2.Param* param = *(ag.__l2.Param**)((byte*)A_0 + 48);
-        acs(*(CMovie**)((byte*)A_0 + 32), *(int*)((byte*)param + 4), *(int*)((byte*)param + 8));
+        SeekMovie(*(CMovie**)((byte*)A_0 + 32), *(int*)((byte*)param + 4), *(int*)((byte*)param + 8));
     }
 
     internal unsafe static void ApplyStopCommand(CMovieServer* A_0)
     {
-        act(*(CMovie**)((byte*)A_0 + 32));
+        StopMovie(*(CMovie**)((byte*)A_0 + 32));
     }
 
     internal unsafe static void ApplyRateCommand(CMovieServer* A_0)
     {
         ae.__l2.Param* param = *(ae.__l2.Param**)((byte*)A_0 + 48);
-        acu(*(CMovie**)((byte*)A_0 + 32), *(double*)((byte*)param + 8));
+        SetMovieRate(*(CMovie**)((byte*)A_0 + 32), *(double*)((byte*)param + 8));
     }
 
     internal unsafe static void ApplyPlayCommand(CMovieServer* A_0)
     {
-        acw(*(CMovie**)((byte*)A_0 + 32));
+        PlayMovie(*(CMovie**)((byte*)A_0 + 32));
     }
 
     internal unsafe static void ApplyPauseCommand(CMovieServer* A_0)
     {
-        acx(*(CMovie**)((byte*)A_0 + 32));
+        PauseMovie(*(CMovie**)((byte*)A_0 + 32));
     }
 
     internal unsafe static void ApplyResumeCommand(CMovieServer* A_0)
     {
-        acy(*(CMovie**)((byte*)A_0 + 32));
+        ResumeMovie(*(CMovie**)((byte*)A_0 + 32));
     }
 
     /// <summary>
@@ -1551,7 +1551,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void* DestroyMovieClient(CMovieClient* A_0, uint a2)
     {
-        adi(A_0);
+        ReleaseMovieClient(A_0);
         if ((a2 & 1u) != 0u)
         {
             delete(A_0);
@@ -3081,7 +3081,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void* DestroyCMovieServer(CMovieServer* A_0, uint a2)
     {
-        afg(A_0);
+        ReleaseMovieServer(A_0);
         if ((a2 & 1u) != 0u)
         {
             delete(A_0);
