@@ -614,7 +614,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsStartupCleanup()
     {
-        return yz() && !mt || za() && !mv && __native_startup_state == 0;
+        return HasPerProcess() && !mt || HasNative() && !mv && __native_startup_state == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -661,7 +661,7 @@ internal unsafe partial class Module1
     internal static void OnAppDomainLoadFailed(b.LanguageSupport* a1)
     {
         SetGCHandleTarget((al*)a1, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        zd();
+        _InitializeDefaultAppDomain();
     }
 
     [DebuggerStepThrough]
@@ -698,14 +698,14 @@ internal unsafe partial class Module1
     internal static void OnAppDomainUnload(object source, EventArgs arguments)
     {
         // Runs the app-exit callback once per domain: the Interchange lets only the first caller
-        // through. The last decrement of mw also runs zu.
+        // through. The last decrement of mw also runs UninitializeDefaultDomain.
         if (AppExitPending != 0 && Interlocked.Exchange(ref ExitRequested, 1) == 0)
         {
             bool flag = Interlocked.Decrement(ref mw) == 0;
             _app_exit_callback();
             if (flag)
             {
-                zu();
+                UninitializeDefaultDomain();
             }
         }
     }
@@ -719,7 +719,7 @@ internal unsafe partial class Module1
             RunAppExitCallback();
             if (flag)
             {
-                zu();
+                UninitializeDefaultDomain();
             }
         }
         catch (Exception e)
@@ -753,7 +753,7 @@ internal unsafe partial class Module1
                 Interlocked.Increment(ref mw);
                 flag = true;
             }
-            zr(a1);
+            _InitializeLanguageSupport(a1);
         }
         catch (Exception ex)
         {
@@ -884,7 +884,7 @@ internal unsafe partial class Module1
 
     internal static void* DestroyFacetNode(std._Fac_node* a1, uint a2)
     {
-        aax(a1);
+        ReleaseFacetNode(a1);
         if ((a2 & 1u) != 0u)
         {
             delete(a1);
@@ -950,14 +950,14 @@ internal unsafe partial class Module1
     internal static void SetThreadState(object value)
     {
         ThreadStateHandle = null;
-        abe(value);
+        SetThreadStateObject(value);
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasThreadState()
     {
-        return abf() != null;
+        return GetThreadStateObject() != null;
     }
 
     /// <summary>
@@ -971,7 +971,7 @@ internal unsafe partial class Module1
         {
             object state = new object();
             ThreadStateHandle = null;
-            abe(state);
+            SetThreadStateObject(state);
             LockDepth = 0;
         }
         LockDepth++;
@@ -983,20 +983,20 @@ internal unsafe partial class Module1
         LockDepth--;
         if (LockDepth == 0)
         {
-            abg();
+            ReleaseThreadStateObject();
         }
     }
 
     [DebuggerStepThrough]
     internal static void EnterThreadLock()
     {
-        Monitor.Enter(abf());
+        Monitor.Enter(GetThreadStateObject());
     }
 
     [DebuggerStepThrough]
     internal static void ExitThreadLock()
     {
-        Monitor.Exit(abf());
+        Monitor.Exit(GetThreadStateObject());
     }
 
     [DebuggerStepThrough]
@@ -1039,7 +1039,7 @@ internal unsafe partial class Module1
         LockDepth--;
         if (LockDepth == 0)
         {
-            abg();
+            ReleaseThreadStateObject();
         }
     }
 
@@ -1277,7 +1277,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ClearStringStorage(std.ha* A_0)
     {
-        aei((std.he*)A_0);
+        ReleaseStringStorage((std.he*)A_0);
     }
 
     internal unsafe static uint GetStringSize(std.gw* A_0)
@@ -1319,7 +1319,7 @@ internal unsafe partial class Module1
         {
             if (GetStringAllocatorCapacity(A_0) < _Capacity)
             {
-                aep();
+                ThrowStringLengthError();
             }
             else
             {
@@ -1356,7 +1356,7 @@ internal unsafe partial class Module1
 
     internal unsafe static std._Aux_cont* AllocateAuxContainer(std.hf* A_0, uint _Count)
     {
-        std._Aux_cont* result = aeu(_Count, null);
+        std._Aux_cont* result = AllocateAuxContainerArray(_Count, null);
         return result;
     }
 
@@ -1883,7 +1883,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ResizeByteBuffer(std.jf* _Pvector, uint _Newsize)
     {
-        ahw(_Pvector, _Newsize, (byte)0);
+        ResizeByteBufferWithValue(_Pvector, _Newsize, (byte)0);
     }
 
     internal unsafe static byte* GetByteAt(std.jf* __l2__this, uint _Pos)
@@ -1897,7 +1897,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ReleaseByteBuffer(std.jg* A_0)
     {
-        aje(A_0);
+        ClearLongDeque(A_0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1909,12 +1909,12 @@ internal unsafe partial class Module1
 
     internal unsafe static void ReleaseBuffer(std.jh* A_0)
     {
-        ajn(A_0);
+        ClearIntDeque(A_0);
     }
 
     internal unsafe static void ResizeFloatBuffer(std.ji* _Pvector, uint _Newsize)
     {
-        ain(_Pvector, _Newsize, 0f);
+        ResizeFloatBufferWithValue(_Pvector, _Newsize, 0f);
     }
 
     internal unsafe static float* GetFloatAt(std.ji* __l2__this, uint _Pos)
@@ -1928,7 +1928,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyMapContainer(std.jm* A_0)
     {
-        aiz((std.kd*)A_0);
+        DestroyMapContainerValue((std.kd*)A_0);
     }
 
     internal unsafe static void DestroyLongDeque(std.jr* A_0)
@@ -1943,17 +1943,17 @@ internal unsafe partial class Module1
 
     internal unsafe static void DestroyFloatContainer(std.ka* A_0)
     {
-        ajy((std.ki*)A_0);
+        DestroyFloatContainerValue((std.ki*)A_0);
     }
 
     internal unsafe static void DestroyLongDequeValue(std.kb* A_0)
     {
-        ajg((std.kf*)A_0);
+        ReleaseLongDequeStorage((std.kf*)A_0);
     }
 
     internal unsafe static void DestroyIntDequeValue(std.kc* A_0)
     {
-        ajp((std.kh*)A_0);
+        ReleaseIntDequeStorage((std.kh*)A_0);
     }
 
     internal unsafe static uint GetBufferSize(std.jf* A_0)
@@ -1977,7 +1977,7 @@ internal unsafe partial class Module1
         {
             if (GetByteAllocatorCapacity(A_0) < _Capacity)
             {
-                akk();
+                ThrowByteBufferLengthError();
             }
             else
             {
@@ -2040,7 +2040,7 @@ internal unsafe partial class Module1
 
     internal unsafe static long* AllocateLongs(std.jn* _Pvector, uint _Count)
     {
-        long* result = ank(_Count, null);
+        long* result = AllocateLongArray(_Count, null);
         return result;
     }
 
@@ -2074,7 +2074,7 @@ internal unsafe partial class Module1
 
     internal unsafe static int* AllocateInts(std.js* _Pvector, uint _Count)
     {
-        int* result = anq(_Count, null);
+        int* result = AllocateIntArray(_Count, null);
         return result;
     }
 
@@ -2109,7 +2109,7 @@ internal unsafe partial class Module1
         {
             if (GetFloatAllocatorCapacity(A_0) < _Capacity)
             {
-                alk();
+                ThrowFloatBufferLengthError();
             }
             else
             {
@@ -2147,13 +2147,13 @@ internal unsafe partial class Module1
 
     internal unsafe static long* DereferenceLongIterator(std.ke* A_0)
     {
-        long* result = alq((std.kn*)A_0);
+        long* result = DereferenceLongConstIterator((std.kn*)A_0);
         return result;
     }
 
     internal unsafe static int* DereferenceIntIterator(std.kg* A_0)
     {
-        int* result = alt((std.ko*)A_0);
+        int* result = DereferenceIntConstIterator((std.ko*)A_0);
         return result;
     }
 
@@ -2189,7 +2189,7 @@ internal unsafe partial class Module1
 
     internal unsafe static byte* AllocateBytes(std.jj* A_0, uint _Count)
     {
-        byte* result = anz(_Count, null);
+        byte* result = AllocateByteArray(_Count, null);
         return result;
     }
 
@@ -2211,7 +2211,7 @@ internal unsafe partial class Module1
 
     internal unsafe static long** AllocateLongMap(std.kk* A_0, uint _Count)
     {
-        long** result = aob(_Count, null);
+        long** result = AllocateLongMapArray(_Count, null);
         return result;
     }
 
@@ -2238,7 +2238,7 @@ internal unsafe partial class Module1
 
     internal unsafe static int** AllocateIntMap(std.kl* A_0, uint _Count)
     {
-        int** result = aoe(_Count, null);
+        int** result = AllocateIntMapArray(_Count, null);
         return result;
     }
 
@@ -2279,7 +2279,7 @@ internal unsafe partial class Module1
 
     internal unsafe static float* AllocateFloats(std.jx* A_0, uint _Count)
     {
-        float* result = aom(_Count, null);
+        float* result = AllocateFloatArray(_Count, null);
         return result;
     }
 
@@ -2427,7 +2427,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
         // Moving past end or before begin is rejected; the sum is compared unsigned.
-        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 24) + *(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 28)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 24)))
+        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 24) + *(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 28)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 24)))
         {
             _invalid_parameter_noinfo();
         }
@@ -2454,7 +2454,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 24) + *(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 28)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 24)))
+        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 24) + *(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 28)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 24)))
         {
             _invalid_parameter_noinfo();
         }
@@ -2546,7 +2546,7 @@ internal unsafe partial class Module1
         {
             _invalid_parameter_noinfo();
         }
-        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 16)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 12)))
+        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 16)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 12)))
         {
             _invalid_parameter_noinfo();
         }
@@ -2586,7 +2586,7 @@ internal unsafe partial class Module1
             _invalid_parameter_noinfo();
         }
         // Offsets are scaled by 4 bytes per float before the range check.
-        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off * 4) > (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 16)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off * 4) < (uint)(*(int*)((byte*)agr((std._Iterator_base_aux*)A_0) + 12)))
+        if ((uint)(*(int*)((byte*)A_0 + 4) + _Off * 4) > (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 16)) || (uint)(*(int*)((byte*)A_0 + 4) + _Off * 4) < (uint)(*(int*)((byte*)GetIteratorContainer((std._Iterator_base_aux*)A_0) + 12)))
         {
             _invalid_parameter_noinfo();
         }

@@ -10,15 +10,15 @@ internal enum __enative_startup_state { __uninitialized }
 internal unsafe partial class Module1
 {
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern bool yz();
+    public static extern bool HasPerProcess();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern bool za();
+    public static extern bool HasNative();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void zd();
+    public static extern void _InitializeDefaultAppDomain();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void zr(b.LanguageSupport* p0);
+    public static extern void _InitializeLanguageSupport(b.LanguageSupport* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void zu();
+    public static extern void UninitializeDefaultDomain();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _app_exit_callback();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
@@ -26,57 +26,57 @@ internal unsafe partial class Module1
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern int _atexit_m_appdomain(delegate*<void> p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void aax(std._Fac_node* p0);
+    public static extern void ReleaseFacetNode(std._Fac_node* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void abe(object p0);
+    public static extern void SetThreadStateObject(object p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern object abf();
+    public static extern object GetThreadStateObject();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void abg();
+    public static extern void ReleaseThreadStateObject();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void aei(std.he* p0);
+    public static extern void ReleaseStringStorage(std.he* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void aep();
+    public static extern void ThrowStringLengthError();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern std._Aux_cont* aeu(uint p0, std._Aux_cont* p1);
+    public static extern std._Aux_cont* AllocateAuxContainerArray(uint p0, std._Aux_cont* p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern std._Container_base_aux* agr(std._Iterator_base_aux* p0);
+    public static extern std._Container_base_aux* GetIteratorContainer(std._Iterator_base_aux* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ahw(std.jf* p0, uint p1, byte p2);
+    public static extern void ResizeByteBufferWithValue(std.jf* p0, uint p1, byte p2);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ain(std.ji* p0, uint p1, float p2);
+    public static extern void ResizeFloatBufferWithValue(std.ji* p0, uint p1, float p2);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void aiz(std.kd* p0);
+    public static extern void DestroyMapContainerValue(std.kd* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void aje(std.jg* p0);
+    public static extern void ClearLongDeque(std.jg* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ajg(std.kf* p0);
+    public static extern void ReleaseLongDequeStorage(std.kf* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ajn(std.jh* p0);
+    public static extern void ClearIntDeque(std.jh* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ajp(std.kh* p0);
+    public static extern void ReleaseIntDequeStorage(std.kh* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void ajy(std.ki* p0);
+    public static extern void DestroyFloatContainerValue(std.ki* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void akk();
+    public static extern void ThrowByteBufferLengthError();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void alk();
+    public static extern void ThrowFloatBufferLengthError();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern long* alq(std.kn* p0);
+    public static extern long* DereferenceLongConstIterator(std.kn* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int* alt(std.ko* p0);
+    public static extern int* DereferenceIntConstIterator(std.ko* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern long* ank(uint p0, long* p1);
+    public static extern long* AllocateLongArray(uint p0, long* p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int* anq(uint p0, int* p1);
+    public static extern int* AllocateIntArray(uint p0, int* p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern byte* anz(uint p0, byte* p1);
+    public static extern byte* AllocateByteArray(uint p0, byte* p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern long** aob(uint p0, long** p1);
+    public static extern long** AllocateLongMapArray(uint p0, long** p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern int** aoe(uint p0, int** p1);
+    public static extern int** AllocateIntMapArray(uint p0, int** p1);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern float* aom(uint p0, float* p1);
+    public static extern float* AllocateFloatArray(uint p0, float* p1);
 
     [FixedAddressValueTypeAttribute]
     internal static bool mt;
