@@ -614,13 +614,13 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool NeedsStartupCleanup()
     {
-        return HasPerProcess() && !mt || HasNative() && !mv && __native_startup_state == 0;
+        return HasPerProcess() && !PerProcessInitialized || HasNative() && !NativeInitialized && __native_startup_state == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsAppDomainExiting()
     {
-        return mu;
+        return AppDomainExiting;
     }
 
     internal static void ClearExitPending()
@@ -677,20 +677,20 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// On process exit the C runtime is torn down only if ne marks it as started here, and the
-    /// startup state is reset so a later initialisation starts from scratch.
+    /// On process exit the C runtime is torn down only if NativeStartedHere marks it as started
+    /// here, and the startup state is reset so a later initialisation starts from scratch.
     /// </summary>
     internal static int OnProcessExit(void* a1)
     {
         _exit_callback();
-        mt = false;
-        if (ne)
+        PerProcessInitialized = false;
+        if (NativeStartedHere)
         {
             _cexit();
             __native_startup_state = __enative_startup_state.__uninitialized;
-            ne = false;
+            NativeStartedHere = false;
         }
-        mv = false;
+        NativeInitialized = false;
         return 0;
     }
 
@@ -698,10 +698,10 @@ internal unsafe partial class Module1
     internal static void OnAppDomainUnload(object source, EventArgs arguments)
     {
         // Runs the app-exit callback once per domain: the Interchange lets only the first caller
-        // through. The last decrement of mw also runs UninitializeDefaultDomain.
+        // through. The last decrement of DomainCount also runs UninitializeDefaultDomain.
         if (AppExitPending != 0 && Interlocked.Exchange(ref ExitRequested, 1) == 0)
         {
-            bool flag = Interlocked.Decrement(ref mw) == 0;
+            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
             if (flag)
             {
@@ -715,7 +715,7 @@ internal unsafe partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref mw) == 0;
+            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
             RunAppExitCallback();
             if (flag)
             {
@@ -733,8 +733,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Raises mw inside a constrained finally so that the count and flag are set together even
-    /// under an asynchronous abort; failure cleanup decrements mw only if it was raised.
+    /// Raises DomainCount inside a constrained finally so that the count and flag are set together
+    /// even under an asynchronous abort; failure cleanup decrements DomainCount only if it was
+    /// raised.
     /// </summary>
     [DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void RegisterExitHandler(b.LanguageSupport* a1)
@@ -750,7 +751,7 @@ internal unsafe partial class Module1
             }
             finally
             {
-                Interlocked.Increment(ref mw);
+                Interlocked.Increment(ref DomainCount);
                 flag = true;
             }
             _InitializeLanguageSupport(a1);
@@ -866,10 +867,10 @@ internal unsafe partial class Module1
                 EnterFacetLock(num);
                 flag = true;
             }
-            while (pd != null)
+            while (FacetListHead != null)
             {
-                std._Fac_node* ptr = pd;
-                pd = *(std._Fac_node**)pd;
+                std._Fac_node* ptr = FacetListHead;
+                FacetListHead = *(std._Fac_node**)FacetListHead;
                 DestroyFacetNode(ptr, 1);
             }
         }
@@ -894,11 +895,11 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// The first registration also arranges for _Fac_tidy_m to run at module exit. New nodes go to
-    /// the head of the list, and a failed allocation leaves pd null.
+    /// the head of the list, and a failed allocation leaves FacetListHead null.
     /// </summary>
     internal static void RegisterFacet(std.locale.facet* _Facptrarg)
     {
-        if (pd == null)
+        if (FacetListHead == null)
         {
             _AtModuleExit_m(&_Fac_tidy_m);
         }
@@ -909,7 +910,7 @@ internal unsafe partial class Module1
         {
             if (_Nextarg != null)
             {
-                *(std._Fac_node**)_Nextarg = pd;
+                *(std._Fac_node**)_Nextarg = FacetListHead;
                 *(std.locale.facet**)((byte*)_Nextarg + 4) = _Facptrarg;
                 value = _Nextarg;
                 flag = true;
@@ -927,7 +928,7 @@ internal unsafe partial class Module1
                 delete(_Nextarg);
             }
         }
-        pd = value;
+        FacetListHead = value;
     }
 
     [SpecialName]
@@ -1051,9 +1052,9 @@ internal unsafe partial class Module1
         if (InitAndCheckThreadState() == flag)
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
-            qq = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
-            qr = qq;
-            qp = 32u;
+            __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32u;
             result = 1;
         }
         return result;

@@ -79,19 +79,19 @@ internal unsafe partial class Module1
     public static extern float* AllocateFloatArray(uint p0, float* p1);
 
     [FixedAddressValueTypeAttribute]
-    internal static bool mt;
+    internal static bool PerProcessInitialized;
     [FixedAddressValueTypeAttribute]
-    internal static bool mu;
+    internal static bool AppDomainExiting;
     [FixedAddressValueTypeAttribute]
-    internal static bool mv;
+    internal static bool NativeInitialized;
     [FixedAddressValueTypeAttribute]
-    internal static int mw;
+    internal static int DomainCount;
     [FixedAddressValueTypeAttribute]
-    internal static bool ne;
-    internal static std._Fac_node* pd;
-    internal static uint qp;
-    internal static delegate*<void>* qq;
-    internal static delegate*<void>* qr;
+    internal static bool NativeStartedHere;
+    internal static std._Fac_node* FacetListHead;
+    internal static uint __exit_list_size;
+    internal static delegate*<void>* __onexitbegin_m;
+    internal static delegate*<void>* __onexitend_m;
     internal static uint __native_dllmain_reason;
     internal static uint __native_vcclrit_reason;
     internal static __enative_startup_state __native_startup_state;
