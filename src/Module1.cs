@@ -638,12 +638,12 @@ internal unsafe partial class Module1
         IsInitialized = false;
     }
 
-    internal static void ResetWriterProgress()
+    internal static void ResetSeekProgress()
     {
         SeekProgress = b.Progress.State.Init;
     }
 
-    internal static void ResetReaderProgress()
+    internal static void ResetWriterProgress()
     {
         WriterProgress = b.Progress.State.Init;
     }
@@ -653,7 +653,7 @@ internal unsafe partial class Module1
         CopyProgress = b.Progress.State.Init;
     }
 
-    internal static void ResetSeekProgress()
+    internal static void ResetReaderProgress()
     {
         ReaderProgress = b.Progress.State.Init;
     }
