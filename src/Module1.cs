@@ -1896,19 +1896,19 @@ internal unsafe partial class Module1
         return *(byte**)((byte*)__l2__this + 12) + _Pos;
     }
 
-    internal unsafe static void ReleaseByteBuffer(std.jg* A_0)
+    internal unsafe static void ReleaseLongDeque(std.jg* A_0)
     {
         ClearLongDeque(A_0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool IsBufferEmpty(std.jh* A_0)
+    internal unsafe static bool IsIntDequeEmpty(std.jh* A_0)
     {
         bool result = ((*(int*)((byte*)A_0 + 28) == 0) ? 1 : 0) != 0;
         return result;
     }
 
-    internal unsafe static void ReleaseBuffer(std.jh* A_0)
+    internal unsafe static void ReleaseIntDeque(std.jh* A_0)
     {
         ClearIntDeque(A_0);
     }
