@@ -1223,7 +1223,7 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static void SetMovieEnabled(CMovie* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
+    internal static void SetMoviePitchEnabled(CMovie* A_0, [MarshalAs(UnmanagedType.U1)] bool A_1)
     {
         SetPitchEnabled(*(CPitchShiftFilter**)((byte*)A_0 + 36), A_1);
     }
@@ -1491,13 +1491,13 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Nonzero byte at offset 4 turns the pitch filter on; the flag goes to SetMovieEnabled as
-    /// given.
+    /// Nonzero byte at offset 4 turns the pitch filter on; the flag goes to SetMoviePitchEnabled
+    /// as given.
     /// </summary>
-    internal unsafe static void ApplyMuteCommand(CMovieServer* A_0)
+    internal unsafe static void ApplyPitchCommand(CMovieServer* A_0)
     {
         i.__l2.Param* param = *(i.__l2.Param**)((byte*)A_0 + 48);
-        SetMovieEnabled(*(CMovie**)((byte*)A_0 + 32), *(byte*)((byte*)param + 4) != 0);
+        SetMoviePitchEnabled(*(CMovie**)((byte*)A_0 + 32), *(byte*)((byte*)param + 4) != 0);
     }
 
     /// <summary>

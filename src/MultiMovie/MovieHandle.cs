@@ -144,7 +144,7 @@ namespace MultiMovie {
 		}
 
 		public void SetConstPitch(bool const_pitch) {
-			// Applied by Module1's native pitch filter (SetMovieEnabled), which does not run here.
+			// Applied by Module1's native pitch filter (SetMoviePitchEnabled), which does not run here.
 			const_pitch_ = const_pitch;
 		}
 	}
