@@ -612,7 +612,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool NeedsStartupCleanup()
+    internal static bool NeedsInitialization()
     {
         return HasPerProcess() && !PerProcessInitialized || HasNative() && !NativeInitialized && __native_startup_state == 0;
     }
@@ -658,14 +658,14 @@ internal unsafe partial class Module1
         ReaderProgress = b.Progress.State.Init;
     }
 
-    internal static void OnAppDomainLoadFailed(b.LanguageSupport* a1)
+    internal static void InitializeDefaultAppDomain(b.LanguageSupport* a1)
     {
         SetGCHandleTarget((al*)a1, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         _InitializeDefaultAppDomain();
     }
 
     [DebuggerStepThrough]
-    internal static void OnUnloadRegistrationFailed(b.LanguageSupport* a1)
+    internal static void RegisterUnloadEvents(b.LanguageSupport* a1)
     {
         SetGCHandleTarget((al*)a1, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new EventHandler(OnAppDomainUnload));
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-    internal static void OnDomainExitFailure(b.LanguageSupport* a1, Exception a2)
+    internal static void CleanupFailedInitialization(b.LanguageSupport* a1, Exception a2)
     {
         try
         {
@@ -738,7 +738,7 @@ internal unsafe partial class Module1
     /// raised.
     /// </summary>
     [DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void RegisterExitHandler(b.LanguageSupport* a1)
+    internal static void InitializeLanguageSupport(b.LanguageSupport* a1)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -760,7 +760,7 @@ internal unsafe partial class Module1
         {
             if (flag)
             {
-                OnDomainExitFailure(a1, ex);
+                CleanupFailedInitialization(a1, ex);
             }
             LogMessageWithException(GetGCHandleTarget((al*)a1), ex);
         }
@@ -768,7 +768,7 @@ internal unsafe partial class Module1
         {
             if (flag)
             {
-                OnDomainExitFailure(a1, null);
+                CleanupFailedInitialization(a1, null);
             }
             LogMessageWithException(GetGCHandleTarget((al*)a1), null);
         }
