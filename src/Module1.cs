@@ -660,14 +660,14 @@ internal unsafe partial class Module1
 
     internal static void InitializeDefaultAppDomain(b.LanguageSupport* a1)
     {
-        SetGCHandleTarget((al*)a1, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetGCHandleTarget((gcroot<string>*)a1, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         _InitializeDefaultAppDomain();
     }
 
     [DebuggerStepThrough]
     internal static void RegisterUnloadEvents(b.LanguageSupport* a1)
     {
-        SetGCHandleTarget((al*)a1, "The C++ module failed to load during registration for the unload events.\n");
+        SetGCHandleTarget((gcroot<string>*)a1, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new EventHandler(OnAppDomainUnload));
     }
 
@@ -744,7 +744,7 @@ internal unsafe partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetGCHandleTarget((al*)a1, "The C++ module failed to load.\n");
+            SetGCHandleTarget((gcroot<string>*)a1, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -762,7 +762,7 @@ internal unsafe partial class Module1
             {
                 CleanupFailedInitialization(a1, ex);
             }
-            LogMessageWithException(GetGCHandleTarget((al*)a1), ex);
+            LogMessageWithException(GetGCHandleTarget((gcroot<string>*)a1), ex);
         }
         catch
         {
@@ -770,19 +770,19 @@ internal unsafe partial class Module1
             {
                 CleanupFailedInitialization(a1, null);
             }
-            LogMessageWithException(GetGCHandleTarget((al*)a1), null);
+            LogMessageWithException(GetGCHandleTarget((gcroot<string>*)a1), null);
         }
     }
 
     internal static b.LanguageSupport* AllocateNativeHandle(b.LanguageSupport* a1)
     {
-        AllocateGCHandle((al*)a1);
+        AllocateGCHandle((gcroot<string>*)a1);
         return a1;
     }
 
     internal static void FreeNativeHandle(b.LanguageSupport* a1)
     {
-        FreeGCHandle((al*)a1);
+        FreeGCHandle((gcroot<string>*)a1);
     }
 
     /// <summary>
@@ -790,28 +790,28 @@ internal unsafe partial class Module1
     /// only. FreeGCHandle zeroes the slot after freeing it.
     /// </summary>
     [DebuggerStepThrough]
-    internal static al* AllocateGCHandle(al* a1)
+    internal static gcroot<string>* AllocateGCHandle(gcroot<string>* a1)
     {
         *(int*)a1 = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
         return a1;
     }
 
     [DebuggerStepThrough]
-    internal static void FreeGCHandle(al* a1)
+    internal static void FreeGCHandle(gcroot<string>* a1)
     {
         ((GCHandle)new IntPtr(*(int*)a1)).Free();
         *(int*)a1 = 0;
     }
 
     [DebuggerStepThrough]
-    internal static al* SetGCHandleTarget(al* __l2__Param_, string t)
+    internal static gcroot<string>* SetGCHandleTarget(gcroot<string>* __l2__Param_, string t)
     {
         GCHandle handle = (GCHandle)new IntPtr(*(int*)__l2__Param_);
         handle.Target = t;
         return __l2__Param_;
     }
 
-    internal static string GetGCHandleTarget(al* __l2__Param_)
+    internal static string GetGCHandleTarget(gcroot<string>* __l2__Param_)
     {
         return (string)((GCHandle)new IntPtr(*(int*)__l2__Param_)).Target;
     }

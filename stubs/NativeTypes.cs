@@ -1,6 +1,6 @@
 // Stand-in declarations of the outside native types that Module1's native code uses as pointer
 // targets: Windows SDK, COM, DirectShow base classes, the C++ runtime's std and b namespaces and
-// al. They only let Module1 compile; that code does not run on this platform (see README).
+// its gcroot. They only let Module1 compile; that code does not run on this platform (see README).
 using System;
 using System.Runtime.InteropServices;
 
@@ -16,7 +16,7 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 4)] internal struct HINSTANCE__ { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct localeinfo_struct { }
 [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct _s__ThrowInfo { }
-[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct al { }
+[StructLayout(LayoutKind.Sequential, Size = 4)] internal struct gcroot<T> { }
 
 internal struct CUnknown { }
 internal struct CBaseReferenceClock { }
