@@ -15,7 +15,7 @@ using System.Security;
 using Microsoft.VisualC;
 using Microsoft.VisualC.StlClr;
 using Microsoft.VisualC.StlClr.Generic;
-using b;
+using CrtImplementationDetails;
 
 [SuppressUnmanagedCodeSecurity]
 internal unsafe partial class Module1
@@ -640,32 +640,32 @@ internal unsafe partial class Module1
 
     internal static void ResetSeekProgress()
     {
-        SeekProgress = b.Progress.State.Init;
+        SeekProgress = CrtImplementationDetails.Progress.State.Init;
     }
 
     internal static void ResetWriterProgress()
     {
-        WriterProgress = b.Progress.State.Init;
+        WriterProgress = CrtImplementationDetails.Progress.State.Init;
     }
 
     internal static void ResetCopyProgress()
     {
-        CopyProgress = b.Progress.State.Init;
+        CopyProgress = CrtImplementationDetails.Progress.State.Init;
     }
 
     internal static void ResetReaderProgress()
     {
-        ReaderProgress = b.Progress.State.Init;
+        ReaderProgress = CrtImplementationDetails.Progress.State.Init;
     }
 
-    internal static void InitializeDefaultAppDomain(b.LanguageSupport* a1)
+    internal static void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* a1)
     {
         SetGCHandleTarget((gcroot<string>*)a1, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         _InitializeDefaultAppDomain();
     }
 
     [DebuggerStepThrough]
-    internal static void RegisterUnloadEvents(b.LanguageSupport* a1)
+    internal static void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* a1)
     {
         SetGCHandleTarget((gcroot<string>*)a1, "The C++ module failed to load during registration for the unload events.\n");
         RegisterUnloadHandler(new EventHandler(OnAppDomainUnload));
@@ -711,7 +711,7 @@ internal unsafe partial class Module1
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), DebuggerStepThrough]
-    internal static void CleanupFailedInitialization(b.LanguageSupport* a1, Exception a2)
+    internal static void CleanupFailedInitialization(CrtImplementationDetails.LanguageSupport* a1, Exception a2)
     {
         try
         {
@@ -738,7 +738,7 @@ internal unsafe partial class Module1
     /// raised.
     /// </summary>
     [DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static void InitializeLanguageSupport(b.LanguageSupport* a1)
+    internal static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* a1)
     {
         bool flag = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -774,13 +774,13 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static b.LanguageSupport* AllocateNativeHandle(b.LanguageSupport* a1)
+    internal static CrtImplementationDetails.LanguageSupport* AllocateNativeHandle(CrtImplementationDetails.LanguageSupport* a1)
     {
         AllocateGCHandle((gcroot<string>*)a1);
         return a1;
     }
 
-    internal static void FreeNativeHandle(b.LanguageSupport* a1)
+    internal static void FreeNativeHandle(CrtImplementationDetails.LanguageSupport* a1)
     {
         FreeGCHandle((gcroot<string>*)a1);
     }
@@ -1077,7 +1077,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     /// <summary>
@@ -3094,17 +3094,17 @@ internal unsafe partial class Module1
     [FixedAddressValueTypeAttribute]
     internal static int ExitRequested;
     [FixedAddressValueTypeAttribute]
-    internal static b.Progress.State ReaderProgress;
+    internal static CrtImplementationDetails.Progress.State ReaderProgress;
     [FixedAddressValueTypeAttribute]
     internal static bool IsInitialized;
     [FixedAddressValueTypeAttribute]
-    internal static b.Progress.State WriterProgress;
+    internal static CrtImplementationDetails.Progress.State WriterProgress;
     [FixedAddressValueTypeAttribute]
     internal static int AppExitPending;
     [FixedAddressValueTypeAttribute]
-    internal static b.Progress.State SeekProgress;
+    internal static CrtImplementationDetails.Progress.State SeekProgress;
     [FixedAddressValueTypeAttribute]
-    internal static b.Progress.State CopyProgress;
+    internal static CrtImplementationDetails.Progress.State CopyProgress;
     [FixedAddressValueTypeAttribute]
     internal static uint __exit_list_size_app_domain;
     [FixedAddressValueTypeAttribute]

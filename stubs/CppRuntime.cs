@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void _InitializeDefaultAppDomain();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
-    public static extern void _InitializeLanguageSupport(b.LanguageSupport* p0);
+    public static extern void _InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* p0);
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]
     public static extern void UninitializeDefaultDomain();
     [CLSCompliant(false), PreserveSig, MethodImpl(MethodImplOptions.Unmanaged)]

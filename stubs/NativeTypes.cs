@@ -1,6 +1,7 @@
 // Stand-in declarations of the outside native types that Module1's native code uses as pointer
-// targets: Windows SDK, COM, DirectShow base classes, the C++ runtime's std and b namespaces and
-// its gcroot. They only let Module1 compile; that code does not run on this platform (see README).
+// targets: Windows SDK, COM, DirectShow base classes, the C++ runtime's std and
+// CrtImplementationDetails namespaces and its gcroot. They only let Module1 compile; that code
+// does not run on this platform (see README).
 using System;
 using System.Runtime.InteropServices;
 
@@ -51,7 +52,7 @@ internal struct tagQuality { }
 internal enum _PinDirection { }
 internal enum _FilterState { }
 
-namespace b
+namespace CrtImplementationDetails
 {
     internal struct LanguageSupport { }
     internal class ThisModule { }
