@@ -1460,7 +1460,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void ApplySeekCommand(CMovieServer* A_0)
     {
-        ag.__l2.Param* param = *(ag.__l2.Param**)((byte*)A_0 + 48);
+        SeekCommandParam* param = *(SeekCommandParam**)((byte*)A_0 + 48);
         SeekMovie(*(CMovie**)((byte*)A_0 + 32), *(int*)((byte*)param + 4), *(int*)((byte*)param + 8));
     }
 
@@ -1471,7 +1471,7 @@ internal unsafe partial class Module1
 
     internal unsafe static void ApplyRateCommand(CMovieServer* A_0)
     {
-        ae.__l2.Param* param = *(ae.__l2.Param**)((byte*)A_0 + 48);
+        RateCommandParam* param = *(RateCommandParam**)((byte*)A_0 + 48);
         SetMovieRate(*(CMovie**)((byte*)A_0 + 32), *(double*)((byte*)param + 8));
     }
 
@@ -1496,7 +1496,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static void ApplyPitchCommand(CMovieServer* A_0)
     {
-        i.__l2.Param* param = *(i.__l2.Param**)((byte*)A_0 + 48);
+        PitchCommandParam* param = *(PitchCommandParam**)((byte*)A_0 + 48);
         SetMoviePitchEnabled(*(CMovie**)((byte*)A_0 + 32), *(byte*)((byte*)param + 4) != 0);
     }
 

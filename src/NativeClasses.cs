@@ -13,6 +13,6 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 32)] internal struct vcpx_t { }
 
 // Parameter blocks of the helper window's commands, as SendClientCommand copies them.
-internal struct ae { internal struct __l2 { [StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Param { } } }
-internal struct ag { internal struct __l2 { [StructLayout(LayoutKind.Sequential, Size = 12)] internal struct Param { } } }
-internal struct i { internal struct __l2 { [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct Param { } } }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct RateCommandParam { }
+[StructLayout(LayoutKind.Sequential, Size = 12)] internal struct SeekCommandParam { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct PitchCommandParam { }
