@@ -1698,14 +1698,14 @@ internal unsafe partial class Module1
     internal unsafe static double ComputePhaseAngle(CPitchShift* A_0, double x, double y)
     {
         double result;
-        double num;
+        double sign;
         if (x > 0.0)
         {
-            num = 1.0;
+            sign = 1.0;
         }
         else
         {
-            num = -1.0;
+            sign = -1.0;
         }
         if (x == 0.0)
         {
@@ -1713,7 +1713,7 @@ internal unsafe partial class Module1
         }
         else if (y == 0.0)
         {
-            result = num * 3.141592653589793 / 2.0;
+            result = sign * Math.PI / 2.0;
         }
         else
         {
