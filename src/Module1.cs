@@ -1800,11 +1800,11 @@ internal unsafe partial class Module1
     /// </summary>
     internal unsafe static int DeliverSample(CPitchShiftFilter* A_0, IMediaSample* pSample)
     {
-        uint num = (uint)(*(int*)((byte*)A_0 + 156));
+        int previous = *(int*)((byte*)A_0 + 156);
         int val = TransformReceive((CTransformFilter*)A_0, pSample);
         if (val != 0)
         {
-            *(int*)((byte*)A_0 + 156) = (int)num;
+            *(int*)((byte*)A_0 + 156) = previous;
         }
         return val;
     }
