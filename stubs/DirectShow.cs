@@ -111,11 +111,6 @@ namespace DirectShow {
 			return S_OK;
 		}
 
-		public int GetRate(out double rate) {
-			rate = rate_;
-			return S_OK;
-		}
-
 		public int put_Volume(int volume) {
 			volume_ = volume;
 			return S_OK;
