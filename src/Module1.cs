@@ -697,13 +697,13 @@ internal unsafe partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success), PrePrepareMethod]
     internal static void OnAppDomainUnload(object source, EventArgs arguments)
     {
-        // Runs the app-exit callback once per domain: the Interchange lets only the first caller
+        // Runs the app-exit callback once per domain: the exchange lets only the first caller
         // through. The last decrement of DomainCount also runs UninitializeDefaultDomain.
         if (AppExitPending != 0 && Interlocked.Exchange(ref ExitRequested, 1) == 0)
         {
-            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
+            bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             _app_exit_callback();
-            if (flag)
+            if (lastDomain)
             {
                 UninitializeDefaultDomain();
             }
@@ -715,9 +715,9 @@ internal unsafe partial class Module1
     {
         try
         {
-            bool flag = Interlocked.Decrement(ref DomainCount) == 0;
+            bool lastDomain = Interlocked.Decrement(ref DomainCount) == 0;
             RunAppExitCallback();
-            if (flag)
+            if (lastDomain)
             {
                 UninitializeDefaultDomain();
             }
@@ -733,14 +733,14 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Raises DomainCount inside a constrained finally so that the count and flag are set together
-    /// even under an asynchronous abort; failure cleanup decrements DomainCount only if it was
-    /// raised.
+    /// Raises DomainCount inside a constrained finally so that the count and countRaised are set
+    /// together even under an asynchronous abort; failure cleanup decrements DomainCount only if it
+    /// was raised.
     /// </summary>
     [DebuggerStepThrough, ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* a1)
     {
-        bool flag = false;
+        bool countRaised = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -752,13 +752,13 @@ internal unsafe partial class Module1
             finally
             {
                 Interlocked.Increment(ref DomainCount);
-                flag = true;
+                countRaised = true;
             }
             _InitializeLanguageSupport(a1);
         }
         catch (Exception ex)
         {
-            if (flag)
+            if (countRaised)
             {
                 CleanupFailedInitialization(a1, ex);
             }
@@ -766,7 +766,7 @@ internal unsafe partial class Module1
         }
         catch
         {
-            if (flag)
+            if (countRaised)
             {
                 CleanupFailedInitialization(a1, null);
             }
@@ -849,12 +849,12 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// Frees every registered facet node under the facet lock. The lock is taken in a constrained
-    /// finally so that flag truly shows whether it must be released.
+    /// finally so that lockTaken truly shows whether it must be released.
     /// </summary>
     internal unsafe static void _Fac_tidy_m()
     {
-        int num = 0;
-        bool flag = false;
+        int lockIndex = 0;
+        bool lockTaken = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -864,8 +864,8 @@ internal unsafe partial class Module1
             }
             finally
             {
-                EnterFacetLock(num);
-                flag = true;
+                EnterFacetLock(lockIndex);
+                lockTaken = true;
             }
             while (FacetListHead != null)
             {
@@ -876,9 +876,9 @@ internal unsafe partial class Module1
         }
         finally
         {
-            if (flag)
+            if (lockTaken)
             {
-                ExitFacetLock(num);
+                ExitFacetLock(lockIndex);
             }
         }
     }
@@ -904,7 +904,7 @@ internal unsafe partial class Module1
             _AtModuleExit_m(&_Fac_tidy_m);
         }
         std._Fac_node* _Nextarg = (std._Fac_node*)@new(8u);
-        bool flag = false;
+        bool constructed = false;
         std._Fac_node* value;
         try
         {
@@ -913,17 +913,17 @@ internal unsafe partial class Module1
                 *(std._Fac_node**)_Nextarg = FacetListHead;
                 *(std.locale.facet**)((byte*)_Nextarg + 4) = _Facptrarg;
                 value = _Nextarg;
-                flag = true;
+                constructed = true;
             }
             else
             {
                 value = null;
-                flag = true;
+                constructed = true;
             }
         }
         finally
         {
-            if (!flag)
+            if (!constructed)
             {
                 delete(_Nextarg);
             }
@@ -1004,26 +1004,26 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryEnterThreadLock()
     {
-        bool flag = false;
+        bool entered = false;
         if (HasThreadState())
         {
             EnterThreadLock();
-            flag = true;
+            entered = true;
         }
-        return flag;
+        return entered;
     }
 
     [DebuggerStepThrough]
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool TryExitThreadLock()
     {
-        bool flag = false;
+        bool exited = false;
         if (HasThreadState())
         {
             ExitThreadLock();
-            flag = true;
+            exited = true;
         }
-        return flag;
+        return exited;
     }
 
     [DebuggerStepThrough]
