@@ -1047,9 +1047,8 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_m()
     {
-        bool flag = true;
         int result = 0;
-        if (InitAndCheckThreadState() == flag)
+        if (InitAndCheckThreadState())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_m = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
@@ -1063,8 +1062,7 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool flag = true;
-        if (InitAndCheckThreadState() == flag)
+        if (InitAndCheckThreadState())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(128);
             __onexitbegin_app_domain = (delegate*<void>*)_encode_pointer(intPtr.ToPointer());
