@@ -198,12 +198,14 @@ namespace MultiMovie.Tests {
 		[Fact]
 		public void ControlWindowShowsAndHidesTheVideoControlStrips() {
 			ToolStripMenuItem item = Field<ToolStripMenuItem>(control, "show_video_form_controls_");
+			int[] heights = videos.Select(v => Find<SplitContainer>(v, "movie_window0_").Panel2.Height).ToArray();
 			item.PerformClick();
 			Assert.False(item.Checked);
 			Assert.All(videos, v => Assert.Equal(0, Find<SplitContainer>(v, "movie_window0_").Panel2MinSize));
 			item.PerformClick();
 			Assert.True(item.Checked);
 			Assert.All(videos, v => Assert.Equal(42, Find<SplitContainer>(v, "movie_window0_").Panel2MinSize));
+			Assert.Equal(heights, videos.Select(v => Find<SplitContainer>(v, "movie_window0_").Panel2.Height));
 		}
 
 		[Fact]

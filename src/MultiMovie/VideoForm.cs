@@ -40,6 +40,7 @@ namespace MultiMovie {
 		private int no_;
 		private int difference_between_form_width_and_panel_width_;
 		private int difference_between_form_height_and_panel_height_;
+		private int control_strip_height_;
 
  		//イベント コードを取得 
  		static int WM_GRAPHNOTIFY = 0x8001;
@@ -472,10 +473,15 @@ namespace MultiMovie {
 		}
 
 		public void ShowControlPanel(bool show) {
+		    // The strip's height is kept while it is shown (a non-zero Panel2MinSize), so that it
+		    // comes back as high as it was, however the form was scaled.
+		    if (movie_window0_.Panel2MinSize != 0) {
+		        control_strip_height_ = movie_window0_.Panel2.Height;
+		    }
 		    if (show) {
-					// 43 is the 42-pixel control strip plus the 1-pixel splitter. With a
-					// 273-pixel window the video panel gets 230 pixels.
-					int height = movie_window0_.Size.Height - 43;
+					// The video panel gets what the strip and the splitter leave: 230 of an
+					// unscaled 273-pixel window, beside the 42-pixel strip and the 1-pixel splitter.
+					int height = movie_window0_.Size.Height - control_strip_height_ - movie_window0_.SplitterWidth;
 					if (height < movie_window0_.Panel1MinSize) {
 					    height = movie_window0_.Panel1MinSize;
 					}
